@@ -381,8 +381,8 @@ namespace UpgradeSolution2Shares
 											 WithAnswer2 = System.Windows.Forms.MessageBox.Show("Do you want to overwrite file: " + DefInstance.CommonDialog1Open.FileName, "Overwrite report file", System.Windows.Forms.MessageBoxButtons.YesNo);
 											if (WithAnswer2 == System.Windows.Forms.DialogResult.Yes)
 											{
-												// Only the chosen name goes into Outputfilename; no
-												// file is written in this method.
+												// The chosen name goes into Outputfilename, and the
+												// previewed file is copied there after the loop.
 												Module2.Outputfilename = Microsoft.VisualBasic.Strings.Trim(DefInstance.CommonDialog1Open.FileName);
 												break;
 											}
@@ -398,6 +398,11 @@ namespace UpgradeSolution2Shares
 											break;
 										}
 									}
+								// The previewed file is written under the chosen report name.
+								if (Module2.Inputfilename != Module2.Outputfilename)
+								{
+									Microsoft.VisualBasic.FileSystem.FileCopy(Module2.Inputfilename, Module2.Outputfilename);
+								}
 
 								}
 							}
@@ -443,6 +448,11 @@ namespace UpgradeSolution2Shares
 											}
 										}
 
+									}
+									// The previewed file is written under the chosen report name.
+									if (Module2.Inputfilename != Module2.Outputfilename)
+									{
+										Microsoft.VisualBasic.FileSystem.FileCopy(Module2.Inputfilename, Module2.Outputfilename);
 									}
 								}
 							}
@@ -515,6 +525,11 @@ namespace UpgradeSolution2Shares
 					Module2.Outputfilename = Module2.Inputfilename;
 					Module2.LeftorRight = "LeftSide";
 					Module1.CurrentPage = 0;
+					Ij = Module2.GpkBlueTops();
+					if (Ij == 1)
+					{
+						return;
+					}
 					 frmSystem.DefInstance.ShowDialog();
 					// Set only after frmSystem closes, which lets Browse offer to save this
 					// report.
@@ -678,6 +693,15 @@ namespace UpgradeSolution2Shares
                     System.Windows.Forms.MessageBox.Show("Program Error : " + excep.Message + " occured in txtProjectNumber_Lostfocus", System.Windows.Forms.Application.ProductName);
                 }
             }
+		}
+		/// <summary>
+		/// Main creates the first Form1, which registers itself as the default instance through the
+		/// entry-point check.
+		/// </summary>
+		[System.STAThread]
+		static void Main()
+		{
+			System.Windows.Forms.Application.Run(new Form1());
 		}
 	}
 }

@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+/// <summary>
+/// Answers the modal windows that a job opens as a user would: a timer finds the open form whose
+/// title is given and clicks its button. Every answer also records the text of message boxes.
+/// </summary>
+static class Ui
+{
+    public static readonly List<string> Messages = new List<string>();
+
+    public static void Answer(string title, string button, Action<Form> fill = null)
+    {
+        Timer timer = new Timer { Interval = 50 };
+        timer.Tick += (sender, e) =>
+        {
+            Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Text == title);
+            if (form == null)
+            {
+                return;
+            }
+            timer.Stop();
+            timer.Dispose();
+            Messages.Add(string.Join(" ", Controls(form).Select(c => c.Text)));
+            fill?.Invoke(form);
+            Controls(form).OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
+        };
+        timer.Start();
+    }
+
+    static IEnumerable<Control> Controls(Control parent)
+    {
+        foreach (Control c in parent.Controls)
+        {
+            yield return c;
+            foreach (Control d in Controls(c))
+            {
+                yield return d;
+            }
+        }
+    }
+
+    public static string WriteFile(string name, string text)
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "pgr-tests");
+        Directory.CreateDirectory(dir);
+        string path = Path.Combine(dir, name);
+        File.WriteAllText(path, text);
+        return path;
+    }
+}
