@@ -25,6 +25,8 @@ public class Smoke
         Assert.Contains("10+50", texts);
         Ui.Answer("Paving Grades Report", "OK");
         frmPrint.DefInstance.viewForward.PerformClick();
+        Ui.Answer("Paving Grades Report", "OK");
+        frmPrint.DefInstance.viewprint.PerformClick();
         System.Console.WriteLine(string.Join("\n", Ui.Messages));
         form.Hide();
     }

@@ -1,7 +1,8 @@
 /*
  * Lays the report out in pages and fills the drawn pages that frmPrint shows and prints. A page is
  * 8 by 10.5 inches; every item is placed in hundredths of an inch times Module1.scaleb, which is 1
- * when printing, and uses the form's font. The current side is the undivided road, or the side of a
+ * when printing, and uses the form's font. The items keep within 5.5 by 8 of those units, so that a
+ * page prints whole where the printer's graphics count in points, as Mono's do. The current side is the undivided road, or the side of a
  * divided road that Module2.LeftorRight names, and Module1.CurrentPage its page.
  */
 using System.Collections.Generic;
@@ -16,8 +17,8 @@ namespace UpgradeSolution2Shares
 		/// Report lines on a page: a line for each station and one for each of its points.
 		/// </summary>
 		private const int LinesPerPage = 50;
-		private const float LineHeight = 17;
-		private const float FirstLine = 130;
+		private const float LineHeight = 14;
+		private const float FirstLine = 108;
 
 		/// <summary>
 		/// Counts the pages that are not counted yet, gives the current side a drawn page for each
@@ -138,17 +139,17 @@ namespace UpgradeSolution2Shares
 				fileType += Module2.LeftorRight == "LeftSide" ? " - LEFT SIDE" : " - RIGHT SIDE";
 			}
 			page.Clear();
-			AddText(page, frm, "PROJECT NUMBER: " + Module2.ProjectNumber, 50, 50);
-			AddText(page, frm, "CONTROL NUMBER: " + Module2.ControlNumber, 50, 67);
-			AddText(page, frm, fileType, 50, 84);
-			AddText(page, frm, "PAGE " + (Module1.CurrentPage + 1) + " OF " + (lastPage + 1), 650, 50);
-			AddText(page, frm, "STATION", 50, 110);
-			AddText(page, frm, "DESCRIPTION", 200, 110);
-			AddText(page, frm, "OFFSET", 350, 110);
-			AddText(page, frm, "ELEVATION", 480, 110);
+			AddText(page, frm, "PROJECT NUMBER: " + Module2.ProjectNumber, 50, 40);
+			AddText(page, frm, "CONTROL NUMBER: " + Module2.ControlNumber, 50, 54);
+			AddText(page, frm, fileType, 50, 68);
+			AddText(page, frm, "PAGE " + (Module1.CurrentPage + 1) + " OF " + (lastPage + 1), 400, 68);
+			AddText(page, frm, "STATION", 50, 90);
+			AddText(page, frm, "DESCRIPTION", 150, 90);
+			AddText(page, frm, "OFFSET", 270, 90);
+			AddText(page, frm, "ELEVATION", 360, 90);
 			if (Module1.Calculated == 1)
 			{
-				AddText(page, frm, "SLOPE", 610, 110);
+				AddText(page, frm, "SLOPE", 460, 90);
 			}
 		}
 
@@ -172,12 +173,12 @@ namespace UpgradeSolution2Shares
 				for (int i = stations[k].First; i <= stations[k].Last && line < lines; i++)
 				{
 					float y = FirstLine + line * LineHeight;
-					AddText(page, frm, points[i].Description, 200, y);
-					AddText(page, frm, Strings.Format(points[i].Offset, format), 350, y);
-					AddText(page, frm, Strings.Format(points[i].Elevation, format), 480, y);
+					AddText(page, frm, points[i].Description, 150, y);
+					AddText(page, frm, Strings.Format(points[i].Offset, format), 270, y);
+					AddText(page, frm, Strings.Format(points[i].Elevation, format), 360, y);
 					if (Module1.Calculated == 1)
 					{
-						AddText(page, frm, Strings.Format(points[i].Slope, format), 610, y);
+						AddText(page, frm, Strings.Format(points[i].Slope, format), 460, y);
 					}
 					line++;
 				}
