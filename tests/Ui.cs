@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 /// <summary>
@@ -24,7 +25,8 @@ static class Ui
             }
             timer.Stop();
             timer.Dispose();
-            Messages.Add(string.Join(" ", Controls(form).Select(c => c.Text)));
+            object text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form);
+            Messages.Add(form.Text + ": " + (text ?? string.Join(" ", Controls(form).Select(c => c.Text))));
             fill?.Invoke(form);
             Controls(form).OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
         };
