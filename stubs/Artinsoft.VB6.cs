@@ -15,11 +15,12 @@ namespace Artinsoft.VB6.Gui
 	public static class ControlHelper
 	{
 		/// <summary>
-		/// The forms draw only in OnPaint, from their page lists, so clearing is a repaint.
+		/// The forms draw only in OnPaint, from their page lists, so clearing is a repaint. It is
+		/// queued, so it shows the page that the caller builds next.
 		/// </summary>
 		public static void Cls(Form frm)
 		{
-			frm.Refresh();
+			frm.Invalidate();
 		}
 	}
 

@@ -395,10 +395,10 @@ namespace UpgradeSolution2Shares
 				MessageBox.Show("Please Input Project Number and Control Number", Application.ProductName);
 			}
 
-			// Toggles the height between 3840 and 7980 twips. At 3840 the form grows to 7980 and
+			// Toggles the height between 3840 and 7980 twips. Below 7980 the form grows to 7980 and
 			// shows the offset and "Show On Report" controls that sit below the short client area.
-			// Any other height collapses it back to 3840.
-			if (((float) UpgradeStubs.VB_Control.PixelsToTwipsY(DefInstance.Height)) == 3840)
+			// At 7980 it collapses back to 3840.
+			if (((float) UpgradeStubs.VB_Control.PixelsToTwipsY(DefInstance.Height)) < 7980)
 			{
 				DefInstance.Height = (int) UpgradeStubs.VB_Control.TwipsToPixelsY(7980d);
 			}
