@@ -147,6 +147,11 @@ namespace UpgradeSolution2Shares
 		{
 			eventArgs.Cancel = true;
 			this.Hide();
+			// Mono gives the other windows back their input only when a modal dialog really closes.
+			foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms)
+			{
+				form.Enabled = true;
+			}
 		}
 	}
 }
