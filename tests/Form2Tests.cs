@@ -129,7 +129,7 @@ public class Form2Tests
     }
 
     // Job 6: Customize Rpt. grows the form to show the offset and "Show On Report" controls, and shrinks it back.
-    [Fact(Skip = "Form2.Command5_Click compares the height with exactly 3840 twips; under Mono the form opens at 3825, so the first click does not grow it")]
+    [Fact]
     public void Customize()
     {
         Form2 f = Open();
