@@ -398,12 +398,12 @@ namespace UpgradeSolution2Shares
 											break;
 										}
 									}
+
+								}
 								// The previewed file is written under the chosen report name.
 								if (Module2.Inputfilename != Module2.Outputfilename)
 								{
 									Microsoft.VisualBasic.FileSystem.FileCopy(Module2.Inputfilename, Module2.Outputfilename);
-								}
-
 								}
 							}
 							else if (WithAnswer == System.Windows.Forms.DialogResult.No)
