@@ -160,9 +160,9 @@ namespace UpgradeSolution2Shares
                     ControlHelper.Cls(DefInstance);
                     if (Module2.FileType.ToUpper() == "UNDIVIDED")
                     {
-                        // Every page below TotalNumberofPages is rebuilt before printing, since
+                        // Pages 0 through TotalNumberofPages are rebuilt before printing, since
                         // pd_printSelPage only draws what the page lists already hold.
-                        for (int i = 0; i < Module1.TotalNumberofPages; i++)
+                        for (int i = 0; i <= Module1.TotalNumberofPages; i++)
                         {
                             Module1.CurrentPage = i;
                             pepPrint.ImpPrintRDSform(DefInstance);
@@ -186,7 +186,7 @@ namespace UpgradeSolution2Shares
                         // either list is ready whichever side Form5 selects.
                         Module2.LeftorRight = "LeftSide";
 
-                        for (int i = 0; i < Module2.TotalLeftPages; i++)
+                        for (int i = 0; i <= Module2.TotalLeftPages; i++)
                         {
                             Module1.CurrentPage = i;
                             pepPrint.ImpPrintRDSform(DefInstance);
@@ -194,7 +194,7 @@ namespace UpgradeSolution2Shares
                         }
                         Module1.CurrentPage = 0;
                         Module2.LeftorRight = "RightSide";
-                        for (int i = 0; i < Module2.TotalRightPages; i++)
+                        for (int i = 0; i <= Module2.TotalRightPages; i++)
                         {
                             Module1.CurrentPage = i;
                             pepPrint.ImpPrintRDSform(DefInstance);
