@@ -10,7 +10,7 @@ using UpgradeSolution2Shares;
 using UpgradeStubs;
 using Xunit;
 
-public class ReportWindowTests : IDisposable
+public class ReportWindowTests
 {
     const string Msg = "Paving Grades Report", Sel = "Print Selected Pages", PdfDir = "/root/PDF";
     static frmPrint W => frmPrint.DefInstance;
@@ -92,8 +92,7 @@ public class ReportWindowTests : IDisposable
         Assert.Equal("LeftSide", Module2.LeftorRight);
         Assert.Equal(1, Module1.CurrentPage);
         Assert.Contains("|" + St(8) + "|", Texts(Module1.ltprintst, 1));
-        // Enabled: a frmStation shown before disables itself in Mono's ShowDialog (reported fault)
-        Ui.Answer("Go To Station", "Go To", f => { f.Enabled = true; ((frmStation)f).Combo2.SelectedIndex = 9; });
+        Ui.Answer("Go To Station", "Go To", f => ((frmStation)f).Combo2.SelectedIndex = 9);
         W.mnuStationRight.PerformClick();
         Assert.Equal("RightSide", Module2.LeftorRight);
         Assert.Equal(1, Module1.CurrentPage);
@@ -191,14 +190,6 @@ public class ReportWindowTests : IDisposable
         Assert.Equal(3, frmStation.DefInstance.Combo2.Items.Count);
     }
 
-    // Form5 and frmStation hide rather than close, so Mono never re-enables the forms their ShowDialog disabled.
-    public void Dispose() => Enable();
-
-    static void Enable()
-    {
-        foreach (Form f in Application.OpenForms) f.Enabled = true;
-    }
-
     static void Range(Form f, string from, string to)
     {
         ((Form5)f).txtFrom.Text = from;
@@ -219,7 +210,6 @@ public class ReportWindowTests : IDisposable
                 csv.Append(FormattableString.Invariant($"{St(i)},{j * 5 - 30},{100 + j * 0.1:0.00},EOP\n"));
         Form2 f = Form2.DefInstance;
         f.Show();
-        Enable(); // a disabled Form2 ignores Preview
         Module1.Initiate();
         f.Check1[7].CheckState = CheckState.Checked;
         f.Check2[0].CheckState = f.Check2[1].CheckState = CheckState.Unchecked;

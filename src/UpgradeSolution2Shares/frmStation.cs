@@ -118,6 +118,7 @@ namespace UpgradeSolution2Shares
 			this.ShowInTaskbar = false;
 			this.Text = "Go To Station";
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmStation_FormClosing);
+			this.VisibleChanged += new System.EventHandler(this.frmStation_VisibleChanged);
 			this.ResumeLayout(false);
 		}
 		/// <summary>
@@ -142,6 +143,17 @@ namespace UpgradeSolution2Shares
 			pepPrint.ImpPrintRDSform(frmPrint.DefInstance);
 			pepPrint.ToPrintAllForms(frmPrint.DefInstance, 50);
 			this.Close();
+		}
+		/// <summary>
+		/// frmPrint shows this form both with Show and with ShowDialog, and Mono's ShowDialog
+		/// disables a form that was shown before along with the others.
+		/// </summary>
+		private void  frmStation_VisibleChanged(System.Object eventSender, System.EventArgs eventArgs)
+		{
+			if (this.Visible)
+			{
+				this.Enabled = true;
+			}
 		}
 		private void  frmStation_FormClosing(System.Object eventSender, System.Windows.Forms.FormClosingEventArgs eventArgs)
 		{
