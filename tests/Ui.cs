@@ -13,6 +13,34 @@ static class Ui
 {
     public static readonly List<string> Messages = new List<string>();
 
+    // A modal window that no test answers (a broken job may open one) is closed after 15 s, so the
+    // test goes on to fail; one that will not close ends the run after 45 s instead of hanging it.
+    static readonly Dictionary<Form, DateTime> Open = new Dictionary<Form, DateTime>();
+    static readonly System.Threading.Timer Watchdog = new System.Threading.Timer(_ =>
+    {
+        List<Form> shown = Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList();
+        foreach (Form form in Open.Keys.Except(shown).ToList())
+        {
+            Open.Remove(form);
+        }
+        foreach (Form form in shown)
+        {
+            if (!Open.ContainsKey(form))
+            {
+                Open[form] = DateTime.Now;
+            }
+            else if (DateTime.Now - Open[form] > TimeSpan.FromSeconds(45))
+            {
+                Console.Error.WriteLine("Unanswered window: " + form.Text);
+                Environment.Exit(1);
+            }
+            else if (DateTime.Now - Open[form] > TimeSpan.FromSeconds(15))
+            {
+                form.BeginInvoke((Action)form.Close);
+            }
+        }
+    }, null, 1000, 1000);
+
     public static void Answer(string title, string button, Action<Form> fill = null)
     {
         Timer timer = new Timer { Interval = 50 };
