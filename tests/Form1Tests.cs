@@ -95,6 +95,7 @@ public class Form1Tests : IDisposable
     [Fact]
     public void PreviewRefusesMissingInput()
     {
+        frmPrint.DefInstance.Close();
         Module2.ProjectNumber = Module2.ControlNumber = "";
         Say(); f.cmdPreview.PerformClick();
         Module2.ProjectNumber = "P";
