@@ -63,7 +63,7 @@ public class DataTests
         Assert.Equal(-2.5, Module1.totalrightar[1].Slope, 6);
     }
 
-    // Rule: offset points: From Center Line / From Last Point, interpolated or extrapolated, one-point station, inserted in offset order.
+    // Rule: offset points: From Center Line / From Last Point, interpolated or extrapolated, one-point station, inserted in offset order; a new first point gets slope 0 and the old first its slope.
     [Fact]
     public void OffsetPoints()
     {
@@ -78,11 +78,12 @@ public class DataTests
         Assert.Equal(new[] { "10+00,-12,100,EOP,0", "10+00,-6,100.12,OFFSET,2", "10+00,0,100.24,CL,2", "10+00,12,100,EOP,-2", "10+00,14.5,99.95,OFFSET,-2",
             "10+50,-6,101,OFFSET,0", "10+50,3,101,BRK,0", "10+50,5.5,101,OFFSET,0" }, Pts(Module1.totalar, Module2.NumPoints));
         Read("doff.csv", "DIVIDED\n10+00,-24,99,EOP\n10+00,-12,99.12,EOP\n10+00,0,100,CL\n");
+        Module2.CalculateSlopes();
         Module1.RightOffsetSelect = CheckState.Unchecked;
         Module1.LeftOffsetPoint.From = "From Last Point";
         Module1.LeftOffsetPoint.distance = "3";
         Module2.CalculateOffsetPoints();
-        Assert.Equal(new[] { "10+00,-27,98.97,OFFSET,1", "10+00,-24,99,EOP,0", "10+00,-12,99.12,EOP,0" }, Pts(Module1.totalleftar, Module2.NumLeftPoints));
+        Assert.Equal(new[] { "10+00,-27,98.97,OFFSET,0", "10+00,-24,99,EOP,1", "10+00,-12,99.12,EOP,1" }, Pts(Module1.totalleftar, Module2.NumLeftPoints));
         Assert.Equal(1, Module2.NumRightPoints);
     }
 

@@ -109,7 +109,7 @@ public class Form1Tests : IDisposable
         Assert.False(frmPrint.DefInstance.Visible);
     }
 
-    // Job 13: Preview of a raw csv, UNDIVIDED (two pages) and DIVIDED (left side first).
+    // Job 13: Preview of a raw csv, UNDIVIDED (two pages), then DIVIDED (left side first) while the report window stays open.
     [Fact]
     public void PreviewRawCsv()
     {
@@ -120,7 +120,6 @@ public class Form1Tests : IDisposable
         Assert.Equal("2", Form5.DefInstance.Label6.Text);
         Shows(Module1.unprintst[0], "10+00", "21+00", "EOP", "CL", "-12.00", "100.50");
         Assert.DoesNotContain("22+00", Texts(Module1.unprintst[0]));
-        frmPrint.DefInstance.Close();
         Preview("f1-div.txt", "DIVIDED\n5+00,-8,50,EOP\n5+00,-1,51,JL\n5+00,1,51,JL\n5+00,8,50,EOP\n");
         Assert.Equal("DIVIDED", Form5.DefInstance.Label4.Text);
         Assert.Equal("1", Form5.DefInstance.Label6.Text);

@@ -679,7 +679,7 @@ namespace UpgradeSolution2Shares
 			this._Label2_1.Location = new System.Drawing.Point(40, 104);
 			this._Label2_1.Name = "_Label2_1";
 			this._Label2_1.RightToLeft = System.Windows.Forms.RightToLeft.No;
-			this._Label2_1.Size = new System.Drawing.Size(137, 17);
+			this._Label2_1.Size = new System.Drawing.Size(137, 20);
 			this._Label2_1.TabIndex = 16;
 			this._Label2_1.Text = "Control Number:";
 			this._Label2_1.TextAlign = System.Drawing.ContentAlignment.TopLeft;
@@ -698,7 +698,7 @@ namespace UpgradeSolution2Shares
 			this._Label2_0.Location = new System.Drawing.Point(40, 64);
 			this._Label2_0.Name = "_Label2_0";
 			this._Label2_0.RightToLeft = System.Windows.Forms.RightToLeft.No;
-			this._Label2_0.Size = new System.Drawing.Size(137, 17);
+			this._Label2_0.Size = new System.Drawing.Size(137, 20);
 			this._Label2_0.TabIndex = 13;
 			this._Label2_0.Text = "Project Number:";
 			this._Label2_0.TextAlign = System.Drawing.ContentAlignment.TopLeft;
@@ -717,7 +717,7 @@ namespace UpgradeSolution2Shares
 			this.Label1.Location = new System.Drawing.Point(8, 8);
 			this.Label1.Name = "Label1";
 			this.Label1.RightToLeft = System.Windows.Forms.RightToLeft.No;
-			this.Label1.Size = new System.Drawing.Size(547, 37);
+			this.Label1.Size = new System.Drawing.Size(547, 40);
 			this.Label1.TabIndex = 2;
 			this.Label1.Text = "Paving Grades Report";
 			this.Label1.TextAlign = System.Drawing.ContentAlignment.TopCenter;

@@ -179,7 +179,9 @@ namespace UpgradeSolution2Shares
 		/// side is -1 for the left, where the point lies the distance left of the centre line or of
 		/// the station's first point, and 1 for the right, measured from its last point. The
 		/// elevation follows the segment between the station's points around the new offset, or the
-		/// outermost segment beyond them. Returns the new count.
+		/// outermost segment beyond them. Its slope is that segment's, or 0 when it becomes the
+		/// station's first point, whose old first point then takes the segment's slope. Returns the
+		/// new count.
 		/// </summary>
 		private static int AddOffsetPoints(Module1.StoreAllData[] points, int count, Module1.OffsetPoint offsetPoint, int side)
 		{
@@ -214,6 +216,11 @@ namespace UpgradeSolution2Shares
 				while (at <= last && points[at].Offset <= offset)
 				{
 					at++;
+				}
+				if (at == first)
+				{
+					points[first].Slope = point.Slope;
+					point.Slope = 0;
 				}
 				Array.Copy(points, at, points, at + 1, count - at);
 				points[at] = point;
