@@ -70,8 +70,8 @@ public class Form1Tests : IDisposable
         Assert.Equal(open, Module2.Inputfilename);
     }
 
-    // Rules of job 12: No, then Yes saves too, past both overwrite questions; Browse wants both
-    // numbers; a refused preview leaves nothing to save.
+    // Rules of job 12: No, then Yes saves too, past both overwrite questions; Cancel saves nothing;
+    // Browse wants both numbers; a refused preview leaves nothing to save.
     [Fact]
     public void BrowseSaveRules()
     {
@@ -83,6 +83,18 @@ public class Form1Tests : IDisposable
         Ui.Answer("Open", "Open", d => Name(d, old));
         f.cmdBrowse.PerformClick();
         Assert.Equal(File.ReadAllText(csv), File.ReadAllText(old));
+        Assert.Equal(old, f.lblFilename.Text);
+        Preview("f1-cancel.csv", "UNDIVIDED\n3+00,0,7,CL\n");
+        Module2.Outputfilename = "";
+        string other = Path.ChangeExtension(old, ".cancel.btb");
+        File.Delete(other);
+        IDisposable again = null;
+        Ui.Answer("Saving Report File", "Yes");
+        Ui.Answer("Save As", "Cancel", d => again = Ui.Answer("Save As", "Save", e => Name(e, other)));
+        Ui.Answer("Open", "Open", d => Name(d, old));
+        f.cmdBrowse.PerformClick();
+        again.Dispose();
+        Assert.False(File.Exists(other), "Save As came back after Cancel");
         Assert.Equal(old, f.lblFilename.Text);
         Module2.ControlNumber = "";
         Say(); f.cmdBrowse.PerformClick();

@@ -58,11 +58,19 @@ public class Form2Tests
         f.Hide();
     }
 
-    // Job 3: Check2 enables its side's controls; Preview refuses an empty distance, else copies distance and From.
+    // Job 3: Check2 enables its side's controls; Preview refuses a missing number or an empty distance, else copies distance and From.
     [Fact]
     public void OffsetPoints()
     {
         Form2 f = Open();
+        Module2.Inputfilename = Ui.WriteFile("f2blank.csv", "UNDIVIDED\n10+00,0,100,CL\n");
+        File.Delete(Path.ChangeExtension(Module2.Inputfilename, ".btb"));
+        f.Text1[1].Text = "";
+        Ui.Answer(Title, "OK");
+        f.Command3.PerformClick();
+        Assert.Equal(Title + ": Please Enter Project Number and Control Number", Ui.Messages.Last());
+        Assert.False(File.Exists(Path.ChangeExtension(Module2.Inputfilename, ".btb")));
+        f.Text1[1].Text = "C1";
         Module2.Inputfilename = "";
         f.Check2[0].CheckState = CheckState.Checked;
         Assert.True(f.Text2[0].Enabled && f.Label6[0].Enabled && f.Combo1[0].Enabled);

@@ -100,7 +100,7 @@ public class ReportWindowTests
         Assert.Contains("|" + St(9) + "|", Texts(Module1.rtprintst, 1));
     }
 
-    // Job 20: PrintAll sends every page, left side then right, to the printer, then says so
+    // Job 20: PrintAll sends every page, left side then right, to the printer, then says so; a printer gone is an error
     [Fact]
     public void PrintAllPrintsEveryPage()
     {
@@ -120,9 +120,15 @@ public class ReportWindowTests
             for (int i = 0; i < 10; i++)
                 Assert.Equal(i < 7 == (p % 2 == 0), pages[p].Contains(St(i)));
         }
+        double scale = Module1.scaleb;
+        Module1.PrinterName = "no-such-printer";
+        Ui.Answer(Msg, "OK");
+        W.viewprint.PerformClick();
+        Assert.StartsWith(Msg + ": Program Error : ", Ui.Messages.Last());
+        Assert.Equal(scale, Module1.scaleb);
     }
 
-    // Job 21: Form5's range (and side) is printed, the last page included; bad input keeps Form5; Cancel prints nothing
+    // Job 21: Form5's range (and side) is printed, the first or last page included; bad input keeps Form5; Cancel prints nothing; a printer gone is an error
     [Fact]
     public void PrintSelectedPagesPrintsTheRangeToTheLastPage()
     {
@@ -139,6 +145,10 @@ public class ReportWindowTests
         Assert.Contains("PAGE 3 OF 3", pdf);
         Assert.DoesNotContain(St(2), pdf);
         for (int i = 3; i < 8; i++) Assert.Contains(St(i), pdf);
+        before = Pdfs();
+        Ui.Answer(Sel, "OK", f => Range(f, "1", "1"));
+        W.PrnSelPages.PerformClick();
+        Assert.Contains("PAGE 1 OF 3", Printed(before).Single());
 
         Open("rw21d.csv", "DIVIDED", 10);
         foreach (int side in new[] { 0, 1 })
@@ -151,6 +161,13 @@ public class ReportWindowTests
             Assert.Contains("PAGE 2 OF 2", pdf);
             for (int i = 7; i < 10; i++) Assert.Contains(St(i), pdf);
         }
+        double scale = Module1.scaleb;
+        Module1.PrinterName = "no-such-printer";
+        Ui.Answer(Sel, "OK", f => Range(f, "2", "2"));
+        Ui.Answer(Msg, "OK");
+        W.PrnSelPages.PerformClick();
+        Assert.StartsWith(Msg + ": Program Error : ", Ui.Messages.Last());
+        Assert.Equal(scale, Module1.scaleb);
     }
 
     // Job 22: End closes the window and resets the shared lists for the next report

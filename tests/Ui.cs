@@ -41,7 +41,7 @@ static class Ui
         }
     }, null, 1000, 1000);
 
-    public static void Answer(string title, string button, Action<Form> fill = null)
+    public static Timer Answer(string title, string button, Action<Form> fill = null)
     {
         Timer timer = new Timer { Interval = 50 };
         timer.Tick += (sender, e) =>
@@ -59,6 +59,7 @@ static class Ui
             Controls(form).OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
         };
         timer.Start();
+        return timer;
     }
 
     static IEnumerable<Control> Controls(Control parent)

@@ -239,6 +239,7 @@ namespace UpgradeSolution2Shares
 			if (DefInstance.Text1[0].Text == "" || DefInstance.Text1[1].Text == "")
 			{
 				MessageBox.Show("Please Enter Project Number and Control Number", Application.ProductName);
+				return;
 			}
 
 			// Strings.Len treats an empty box as length 0, so a selected side with no distance

@@ -1,6 +1,6 @@
 /*
  * Asks which pages of the report to print: From and To, and on a divided road the side. OK stores
- * them zero-based in Module2.PageFrom and PageTo; Cancel or closing the window stores 0 and 0, which
+ * them zero-based in Module2.PageFrom and PageTo; Cancel or closing the window stores -1 and -1, which
  * prints nothing. The form is hidden rather than closed, since frmPrint reads Combo2 after it.
  */
 namespace UpgradeSolution2Shares
@@ -221,8 +221,8 @@ namespace UpgradeSolution2Shares
 		{
 			if (!accepted)
 			{
-				Module2.PageFrom = 0;
-				Module2.PageTo = 0;
+				Module2.PageFrom = -1;
+				Module2.PageTo = -1;
 			}
 			accepted = false;
 			eventArgs.Cancel = true;

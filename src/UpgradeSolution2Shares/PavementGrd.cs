@@ -318,8 +318,9 @@ namespace UpgradeSolution2Shares
             catch (System.Exception excep)
             {
 
-                // The message appears only when the VB Err object reports a nonzero number;
-                // otherwise the exception is swallowed without notice.
+                // The exception goes into the VB Err object, as a VB catch puts it, so Err reports a
+                // nonzero number and the message appears.
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(excep);
                 if (Microsoft.VisualBasic.Information.Err().Number != 0)
                 {
                     System.Windows.Forms.MessageBox.Show("Program Error : " + excep.Message + " occured in command1_click", System.Windows.Forms.Application.ProductName);
@@ -358,8 +359,9 @@ namespace UpgradeSolution2Shares
 								DefInstance.CommonDialog1Open.FileName = "";
 								DefInstance.CommonDialog1Save.FileName = "";
 								// Each pass fills both dialogs with Outputfilename and shows the
-								// Save dialog. The loop ends only through a break once a name is
-								// accepted, and answering No to the overwrite question clears the
+								// Save dialog. The loop ends through a break once a name is
+								// accepted, or with no name and so no copy when the dialog is
+								// cancelled; answering No to the overwrite question clears the
 								// name so the dialog comes back.
 								while (DefInstance.CommonDialog1Open.FileName.Trim().Length == 0)
 								{
@@ -369,7 +371,11 @@ namespace UpgradeSolution2Shares
 									DefInstance.CommonDialog1Save.DefaultExt = "btb";
 									DefInstance.CommonDialog1Open.Filter = "Bluetops ReportFile(*.btb)|*.btb";
 									DefInstance.CommonDialog1Save.Filter = "Bluetops ReportFile(*.btb)|*.btb";
-									DefInstance.CommonDialog1Save.ShowDialog();
+									if (DefInstance.CommonDialog1Save.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
+									{
+										DefInstance.CommonDialog1Open.FileName = "";
+										break;
+									}
 									DefInstance.CommonDialog1Open.FileName = DefInstance.CommonDialog1Save.FileName;
 									if (DefInstance.CommonDialog1Open.FileName.Trim().Length != 0)
 									{
@@ -401,7 +407,7 @@ namespace UpgradeSolution2Shares
 
 								}
 								// The previewed file is written under the chosen report name.
-								if (Module2.Inputfilename != Module2.Outputfilename)
+								if (DefInstance.CommonDialog1Open.FileName.Length != 0 && Module2.Inputfilename != Module2.Outputfilename)
 								{
 									Microsoft.VisualBasic.FileSystem.FileCopy(Module2.Inputfilename, Module2.Outputfilename);
 								}
@@ -423,7 +429,11 @@ namespace UpgradeSolution2Shares
 										DefInstance.CommonDialog1Save.DefaultExt = "btb";
 										DefInstance.CommonDialog1Open.Filter = "Bluetops ReportFile(*.btb)|*.btb";
 										DefInstance.CommonDialog1Save.Filter = "Bluetops ReportFile(*.btb)|*.btb";
-										DefInstance.CommonDialog1Save.ShowDialog();
+										if (DefInstance.CommonDialog1Save.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
+										{
+											DefInstance.CommonDialog1Open.FileName = "";
+											break;
+										}
 										DefInstance.CommonDialog1Open.FileName = DefInstance.CommonDialog1Save.FileName;
 										if (DefInstance.CommonDialog1Open.FileName.Trim().Length != 0)
 										{
@@ -450,7 +460,7 @@ namespace UpgradeSolution2Shares
 
 									}
 									// The previewed file is written under the chosen report name.
-									if (Module2.Inputfilename != Module2.Outputfilename)
+									if (DefInstance.CommonDialog1Open.FileName.Length != 0 && Module2.Inputfilename != Module2.Outputfilename)
 									{
 										Microsoft.VisualBasic.FileSystem.FileCopy(Module2.Inputfilename, Module2.Outputfilename);
 									}
@@ -581,6 +591,7 @@ namespace UpgradeSolution2Shares
             catch (System.Exception excep)
             {
 
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(excep);
                 if (Microsoft.VisualBasic.Information.Err().Number != 0)
                 {
                     System.Windows.Forms.MessageBox.Show(" Error : " + excep.Message + " occured in cmdPreview_click", System.Windows.Forms.Application.ProductName);
@@ -591,13 +602,14 @@ namespace UpgradeSolution2Shares
 		{
             try
             {
-                // Module1.Initiate runs once per form load. A failure is reported only when Err
-                // has a nonzero number, and the form still opens.
+                // Module1.Initiate runs once per form load. A failure goes into Err and is
+                // reported, and the form still opens.
                 Module1.Initiate();
             }
-            catch (System.Exception)
+            catch (System.Exception excep)
             {
 
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(excep);
                 if (Microsoft.VisualBasic.Information.Err().Number != 0)
                 {
                     System.Windows.Forms.MessageBox.Show(" Error occured in Form_load", System.Windows.Forms.Application.ProductName);

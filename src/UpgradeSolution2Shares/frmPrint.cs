@@ -144,18 +144,18 @@ namespace UpgradeSolution2Shares
         }
         public void PrnSelPages_Click(Object eventSender, EventArgs eventArgs)
         {
+            double scaleb = Module1.scaleb;
             try
             {
 
                 // Form5 is modal, so PageFrom and PageTo are set by the time it returns; a range
-                // of 0 to 0 skips printing altogether.
+                // of -1 to -1, Form5's Cancel, skips printing altogether.
                 Form5.DefInstance.ShowDialog();
 
-                if (!(Module2.PageFrom == 0 && Module2.PageTo == 0))
+                if (!(Module2.PageFrom == -1 && Module2.PageTo == -1))
                 {
                     // The screen scale is saved and set to 1.0 so pages are rebuilt at printer
-                    // size; it is restored only after Print returns.
-                    double scaleb = Module1.scaleb;
+                    // size; it is restored after Print returns, or after an error.
                     Module1.scaleb = 1.0D;
                     ControlHelper.Cls(DefInstance);
                     if (Module2.FileType.ToUpper() == "UNDIVIDED")
@@ -215,6 +215,7 @@ namespace UpgradeSolution2Shares
             }
             catch (Exception excep)
             {
+                Module1.scaleb = scaleb;
                 // Unlike in the other handlers, every error here is shown, whatever the Err
                 // number.
                 System.Windows.Forms.MessageBox.Show("Program Error : " + excep.Message + " occured in viewPrint_click", System.Windows.Forms.Application.ProductName);
@@ -321,6 +322,7 @@ namespace UpgradeSolution2Shares
         }
         public void viewprint_Click(Object eventSender, EventArgs eventArgs)
         {
+            double scaleb = Module1.scaleb;
             try
             {
                 // Printing all pages always starts from the left side at page 0, whatever page is
@@ -331,9 +333,8 @@ namespace UpgradeSolution2Shares
                 }
                 Module1.CurrentPage = 0;
 
-                double scaleb = Module1.scaleb;
                 // The pages are rebuilt at scale 1.0 for the printer, and the saved screen scale
-                // comes back after Print.
+                // comes back after Print, or after an error.
                 Module1.scaleb = 1.0D;
                 if (Module2.FileType.ToUpper() == "UNDIVIDED")
                 {
@@ -384,6 +385,8 @@ namespace UpgradeSolution2Shares
             }
             catch (Exception excep)
             {
+                Module1.scaleb = scaleb;
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(excep);
                 if (Information.Err().Number != 0)
                 {
                     System.Windows.Forms.MessageBox.Show("Program Error : " + excep.Message + " occured in viewPrint_click", System.Windows.Forms.Application.ProductName);
