@@ -120,12 +120,7 @@ public class ReportWindowTests
             for (int i = 0; i < 10; i++)
                 Assert.Equal(i < 7 == (p % 2 == 0), pages[p].Contains(St(i)));
         }
-        double scale = Module1.scaleb;
-        Module1.PrinterName = "no-such-printer";
-        Ui.Answer(Msg, "OK");
-        W.viewprint.PerformClick();
-        Assert.StartsWith(Msg + ": Program Error : ", Ui.Messages.Last());
-        Assert.Equal(scale, Module1.scaleb);
+        FailsWithThePrinterGone(W.viewprint);
     }
 
     // Job 21: Form5's range (and side) is printed, the first or last page included; bad input keeps Form5; Cancel prints nothing; a printer gone is an error
@@ -161,13 +156,8 @@ public class ReportWindowTests
             Assert.Contains("PAGE 2 OF 2", pdf);
             for (int i = 7; i < 10; i++) Assert.Contains(St(i), pdf);
         }
-        double scale = Module1.scaleb;
-        Module1.PrinterName = "no-such-printer";
         Ui.Answer(Sel, "OK", f => Range(f, "2", "2"));
-        Ui.Answer(Msg, "OK");
-        W.PrnSelPages.PerformClick();
-        Assert.StartsWith(Msg + ": Program Error : ", Ui.Messages.Last());
-        Assert.Equal(scale, Module1.scaleb);
+        FailsWithThePrinterGone(W.PrnSelPages);
     }
 
     // Job 22: End closes the window and resets the shared lists for the next report
@@ -205,6 +195,17 @@ public class ReportWindowTests
         Assert.Equal(new[] { "0:0", "0:7", "0:14" }, Module1.LtPageLine.Take(3));
         Assert.Equal(new[] { "0:0", "0:7", "1:0" }, Module1.RtPageLine.Take(3));
         Assert.Equal(3, frmStation.DefInstance.Combo2.Items.Count);
+    }
+
+    // Printing to a printer that is gone gives the error message and the screen scale back.
+    static void FailsWithThePrinterGone(ToolStripMenuItem print)
+    {
+        double scale = Module1.scaleb;
+        Module1.PrinterName = "no-such-printer";
+        Ui.Answer(Msg, "OK");
+        print.PerformClick();
+        Assert.StartsWith(Msg + ": Program Error : ", Ui.Messages.Last());
+        Assert.Equal(scale, Module1.scaleb);
     }
 
     static void Range(Form f, string from, string to)
