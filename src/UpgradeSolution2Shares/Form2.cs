@@ -340,7 +340,7 @@ namespace UpgradeSolution2Shares
 					pepPrint.PageCount1();
 					//'to insert in txt file
 					Form5.DefInstance.Label4.Text = Module2.FileType;
-					pepPrint.ToPrintAllForms(frmPrint.DefInstance, 50);
+					pepPrint.ToPrintAllForms(frmPrint.DefInstance, pepPrint.LinesPerPage);
 					Module1.Calculated = 1;
 					pepPrint.Preview();
 				}
@@ -362,7 +362,7 @@ namespace UpgradeSolution2Shares
                         //'to insert in txt file
                         Form5.DefInstance.Label4.Text = Module2.FileType;
                         //'Generate Left Paper
-                        pepPrint.ToPrintAllForms(frmPrint.DefInstance, 50);
+                        pepPrint.ToPrintAllForms(frmPrint.DefInstance, pepPrint.LinesPerPage);
                         // Calculated is set to 1 before Preview runs.
                         Module1.Calculated = 1;
                         pepPrint.Preview();

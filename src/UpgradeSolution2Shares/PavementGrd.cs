@@ -545,7 +545,7 @@ namespace UpgradeSolution2Shares
 					// report.
 					Module2.SavedPreviously = 2;
 					pepPrint.ImpPrintRDSform(frmPrint.DefInstance);
-					pepPrint.ToPrintAllForms(frmPrint.DefInstance, 50);
+					pepPrint.ToPrintAllForms(frmPrint.DefInstance, pepPrint.LinesPerPage);
 					pepPrint.Preview();
 				}
 				else if (Module2.Inputfilename.ToUpper().IndexOf(".TXT") >= 0 || Module2.Inputfilename.ToUpper().IndexOf(".CSV") >= 0)
@@ -570,7 +570,7 @@ namespace UpgradeSolution2Shares
 						// The count shown is the stored total plus one; for example,
 						// TotalNumberofPages 4 displays "5".
 						Form5.DefInstance.Label6.Text = (Module1.TotalNumberofPages + 1).ToString();
-						pepPrint.ToPrintAllForms(frmPrint.DefInstance, 50);
+						pepPrint.ToPrintAllForms(frmPrint.DefInstance, pepPrint.LinesPerPage);
 						pepPrint.Preview();
 					}
 					else if (Module2.FileType.ToUpper() == "DIVIDED")
@@ -583,7 +583,7 @@ namespace UpgradeSolution2Shares
 						Form5.DefInstance.Combo2.Visible = true;
 						Form5.DefInstance.Combo2.Text = "LeftSide";
 						Form5.DefInstance.Label6.Text = (Module2.TotalLeftPages + 1).ToString();
-						pepPrint.ToPrintAllForms(frmPrint.DefInstance, 50);
+						pepPrint.ToPrintAllForms(frmPrint.DefInstance, pepPrint.LinesPerPage);
 						pepPrint.Preview();
 					}
 				}

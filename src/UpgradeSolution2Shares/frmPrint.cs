@@ -73,7 +73,7 @@ namespace UpgradeSolution2Shares
                 // follows the new scale.
                 ControlHelper.Cls(DefInstance);
                 pepPrint.ImpPrintRDSform(DefInstance);
-                pepPrint.ToPrintAllForms(DefInstance, 50);
+                pepPrint.ToPrintAllForms(DefInstance, pepPrint.LinesPerPage);
                 pepPrint.Preview();
             }
             catch (Exception excep)
@@ -166,7 +166,7 @@ namespace UpgradeSolution2Shares
                         {
                             Module1.CurrentPage = i;
                             pepPrint.ImpPrintRDSform(DefInstance);
-                            pepPrint.ToPrintAllForms(DefInstance, 50);
+                            pepPrint.ToPrintAllForms(DefInstance, pepPrint.LinesPerPage);
                         }
                         // Printing starts at PageFrom; pd_printSelPage advances CurrentPage until
                         // it reaches PageTo.
@@ -190,7 +190,7 @@ namespace UpgradeSolution2Shares
                         {
                             Module1.CurrentPage = i;
                             pepPrint.ImpPrintRDSform(DefInstance);
-                            pepPrint.ToPrintAllForms(DefInstance, 50);
+                            pepPrint.ToPrintAllForms(DefInstance, pepPrint.LinesPerPage);
                         }
                         Module1.CurrentPage = 0;
                         Module2.LeftorRight = "RightSide";
@@ -198,7 +198,7 @@ namespace UpgradeSolution2Shares
                         {
                             Module1.CurrentPage = i;
                             pepPrint.ImpPrintRDSform(DefInstance);
-                            pepPrint.ToPrintAllForms(DefInstance, 50);
+                            pepPrint.ToPrintAllForms(DefInstance, pepPrint.LinesPerPage);
                         }
                         // The text of Form5's Combo2 becomes the side to print. Only the exact
                         // text LeftSide selects the left list; any other text makes
@@ -253,7 +253,7 @@ namespace UpgradeSolution2Shares
                 pepPrint.ImpPrintRDSform(DefInstance);
                 // Backward also redraws the header through WriteHeader before laying out the page.
                 pepPrint.WriteHeader(DefInstance);
-                pepPrint.ToPrintAllForms(DefInstance, 50);
+                pepPrint.ToPrintAllForms(DefInstance, pepPrint.LinesPerPage);
 
             }
             catch (Exception excep)
@@ -309,7 +309,7 @@ namespace UpgradeSolution2Shares
                 }
                 ControlHelper.Cls(DefInstance);
                 pepPrint.ImpPrintRDSform(DefInstance);
-                pepPrint.ToPrintAllForms(DefInstance, 50);
+                pepPrint.ToPrintAllForms(DefInstance, pepPrint.LinesPerPage);
 
             }
             catch (Exception excep)
@@ -344,7 +344,7 @@ namespace UpgradeSolution2Shares
                     {
                         Module1.CurrentPage = i;
                         pepPrint.ImpPrintRDSform(DefInstance);
-                        pepPrint.ToPrintAllForms(DefInstance, 50);
+                        pepPrint.ToPrintAllForms(DefInstance, pepPrint.LinesPerPage);
                     }
                 }
                 else
@@ -357,7 +357,7 @@ namespace UpgradeSolution2Shares
                     {
                         Module1.CurrentPage = i;
                         pepPrint.ImpPrintRDSform(DefInstance);
-                        pepPrint.ToPrintAllForms(DefInstance, 50);
+                        pepPrint.ToPrintAllForms(DefInstance, pepPrint.LinesPerPage);
                     }
                     Module1.CurrentPage = 0;
                     Module2.LeftorRight = "RightSide";
@@ -365,7 +365,7 @@ namespace UpgradeSolution2Shares
                     {
                         Module1.CurrentPage = i;
                         pepPrint.ImpPrintRDSform(DefInstance);
-                        pepPrint.ToPrintAllForms(DefInstance, 50);
+                        pepPrint.ToPrintAllForms(DefInstance, pepPrint.LinesPerPage);
                     }
                     Module2.LeftorRight = temp ? "LeftSide" : "RightSide";
                 }
@@ -380,7 +380,7 @@ namespace UpgradeSolution2Shares
                 // pd_printPage resets CurrentPage to 0 at the end of the job, so this is page 0.
                 Module1.scaleb = scaleb;
                 pepPrint.ImpPrintRDSform(DefInstance);
-                pepPrint.ToPrintAllForms(DefInstance, 50);
+                pepPrint.ToPrintAllForms(DefInstance, pepPrint.LinesPerPage);
                 System.Windows.Forms.MessageBox.Show("Pages have been sent to " + Module1.PrinterName + " printer.", System.Windows.Forms.Application.ProductName);
             }
             catch (Exception excep)

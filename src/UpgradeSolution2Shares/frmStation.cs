@@ -141,7 +141,7 @@ namespace UpgradeSolution2Shares
 			Module1.CurrentPage = (int) Microsoft.VisualBasic.Conversion.Val(pageLine[stations.SelectedIndex]);
 			ControlHelper.Cls(frmPrint.DefInstance);
 			pepPrint.ImpPrintRDSform(frmPrint.DefInstance);
-			pepPrint.ToPrintAllForms(frmPrint.DefInstance, 50);
+			pepPrint.ToPrintAllForms(frmPrint.DefInstance, pepPrint.LinesPerPage);
 			this.Close();
 		}
 		/// <summary>

@@ -16,7 +16,7 @@ namespace UpgradeSolution2Shares
 		/// <summary>
 		/// Report lines on a page: a line for each station and one for each of its points.
 		/// </summary>
-		private const int LinesPerPage = 50;
+		public const int LinesPerPage = 50;
 		private const float LineHeight = 14;
 		private const float FirstLine = 108;
 
