@@ -233,7 +233,6 @@ namespace UpgradeSolution2Shares
 
 		private void Command3_Click(Object eventSender, EventArgs eventArgs)
 		{
-			int BlueTops = 0;
 			Module1.FormatDecimalDigits = "##.";
 
 			if (DefInstance.Text1[0].Text == "" || DefInstance.Text1[1].Text == "")
@@ -261,19 +260,13 @@ namespace UpgradeSolution2Shares
 				// The distance is kept as text. From takes the combo text, such as "From Last
 				// Point" or "From Center Line".
 				Module1.LeftOffsetPoint.distance = DefInstance.Text2[0].Text;
-				{
-					var withBlock = Module1.LeftOffsetPoint;
-					withBlock.From = DefInstance.Combo1[0].Text;
-				}
+				Module1.LeftOffsetPoint.From = DefInstance.Combo1[0].Text;
 			}
 
 			if (DefInstance.Check2[1].CheckState == CheckState.Checked)
 			{
 				Module1.RightOffsetPoint.distance = DefInstance.Text2[1].Text;
-				{
-					var withBlock1 = Module1.RightOffsetPoint;
-					withBlock1.From = DefInstance.Combo1[1].Text;
-				}
+				Module1.RightOffsetPoint.From = DefInstance.Combo1[1].Text;
 			}
 
 			Module2.ProjectNumber = DefInstance.Text1[0].Text;
@@ -288,9 +281,8 @@ namespace UpgradeSolution2Shares
 				//'----------------------------------------------
 				//'Reading the Input File
 				//'----------------------------------------------
-				BlueTops = Module2.GpkBlueTops();
 				// A return value of 1 from GpkBlueTops ends the run before any calculation.
-				if (BlueTops == 1)
+				if (Module2.GpkBlueTops() == 1)
 				{
 					return;
 				}
@@ -331,7 +323,7 @@ namespace UpgradeSolution2Shares
 				//'-----------------------------------------------
 				//'Show Report when click
 				//'-----------------------------------------------
-				if ((Module2.FileType.ToUpper() == "UNDIVIDED"))
+				if (Module2.FileType.ToUpper() == "UNDIVIDED")
 				{
 					//'Prints the Form
 					pepPrint.ImpPrintRDSform(frmPrint.DefInstance);
@@ -347,7 +339,7 @@ namespace UpgradeSolution2Shares
 				else
 				{
 					// A FileType other than UNDIVIDED or DIVIDED produces no preview.
-					if ((Module2.FileType.ToUpper() == "DIVIDED"))
+					if (Module2.FileType.ToUpper() == "DIVIDED")
 					{
                         //For Divided
                         Module2.LeftorRight = "LeftSide";
@@ -399,13 +391,13 @@ namespace UpgradeSolution2Shares
 			// Toggles the height between 3840 and 7980 twips. Below 7980 the form grows to 7980 and
 			// shows the offset and "Show On Report" controls that sit below the short client area.
 			// At 7980 it collapses back to 3840.
-			if (((float) UpgradeStubs.VB_Control.PixelsToTwipsY(DefInstance.Height)) < 7980)
+			if (UpgradeStubs.VB_Control.PixelsToTwipsY(DefInstance.Height) < 7980)
 			{
-				DefInstance.Height = (int) UpgradeStubs.VB_Control.TwipsToPixelsY(7980d);
+				DefInstance.Height = UpgradeStubs.VB_Control.TwipsToPixelsY(7980d);
 			}
 			else
 			{
-				DefInstance.Height = (int) UpgradeStubs.VB_Control.TwipsToPixelsY(3840d);
+				DefInstance.Height = UpgradeStubs.VB_Control.TwipsToPixelsY(3840d);
 			}
 		}
 
@@ -434,10 +426,7 @@ namespace UpgradeSolution2Shares
         /// </summary>
         private void Form2_FormClosing(Object eventSender, FormClosingEventArgs eventArgs)
         {
-            int Cancel = eventArgs.Cancel ? 1 : 0;
-            int UnloadMode = (int)eventArgs.CloseReason;
             Environment.Exit(0);
-            eventArgs.Cancel = Cancel == 0 ? false : true;
         }
 
         private void Text1_KeyPress(Object eventSender, KeyPressEventArgs eventArgs)

@@ -329,9 +329,9 @@ namespace UpgradeSolution2Shares
 		}
 		private void  cmdBrowse_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
-			System.Windows.Forms.DialogResult WithAnswer = System.Windows.Forms.DialogResult.None;
-			System.Windows.Forms.DialogResult WithAnswer2 = System.Windows.Forms.DialogResult.None;
-			System.Windows.Forms.DialogResult WithAnswer3 = System.Windows.Forms.DialogResult.None;
+			System.Windows.Forms.DialogResult saveAnswer = System.Windows.Forms.DialogResult.None;
+			System.Windows.Forms.DialogResult overwriteAnswer = System.Windows.Forms.DialogResult.None;
+			System.Windows.Forms.DialogResult secondSaveAnswer = System.Windows.Forms.DialogResult.None;
 			// Both numbers come from Module2, which is set only in the text boxes' Leave handlers.
 			// Clicking this button moves focus off a box, so its Leave handler has normally run by
 			// then.
@@ -353,8 +353,8 @@ namespace UpgradeSolution2Shares
 					{
 						if (DefInstance.lblFilename.Text.Trim() != "")
 						{
-							 WithAnswer = System.Windows.Forms.MessageBox.Show(" Do you want to save report file ?", "Saving Report File", System.Windows.Forms.MessageBoxButtons.YesNo);
-							if (WithAnswer == System.Windows.Forms.DialogResult.Yes)
+							 saveAnswer = System.Windows.Forms.MessageBox.Show(" Do you want to save report file ?", "Saving Report File", System.Windows.Forms.MessageBoxButtons.YesNo);
+							if (saveAnswer == System.Windows.Forms.DialogResult.Yes)
 							{
 								DefInstance.CommonDialog1Open.FileName = "";
 								DefInstance.CommonDialog1Save.FileName = "";
@@ -384,15 +384,15 @@ namespace UpgradeSolution2Shares
 										// result leads to the overwrite question.
 										if (Microsoft.VisualBasic.Strings.Trim(Microsoft.VisualBasic.FileSystem.Dir(DefInstance.CommonDialog1Open.FileName, Microsoft.VisualBasic.FileAttribute.Normal)) != "")
 										{
-											 WithAnswer2 = System.Windows.Forms.MessageBox.Show("Do you want to overwrite file: " + DefInstance.CommonDialog1Open.FileName, "Overwrite report file", System.Windows.Forms.MessageBoxButtons.YesNo);
-											if (WithAnswer2 == System.Windows.Forms.DialogResult.Yes)
+											 overwriteAnswer = System.Windows.Forms.MessageBox.Show("Do you want to overwrite file: " + DefInstance.CommonDialog1Open.FileName, "Overwrite report file", System.Windows.Forms.MessageBoxButtons.YesNo);
+											if (overwriteAnswer == System.Windows.Forms.DialogResult.Yes)
 											{
 												// The chosen name goes into Outputfilename, and the
 												// previewed file is copied there after the loop.
 												Module2.Outputfilename = Microsoft.VisualBasic.Strings.Trim(DefInstance.CommonDialog1Open.FileName);
 												break;
 											}
-											else if (WithAnswer2 == System.Windows.Forms.DialogResult.No)
+											else if (overwriteAnswer == System.Windows.Forms.DialogResult.No)
 											{
 												DefInstance.CommonDialog1Open.FileName = "";
 												DefInstance.CommonDialog1Save.FileName = "";
@@ -412,12 +412,12 @@ namespace UpgradeSolution2Shares
 									Microsoft.VisualBasic.FileSystem.FileCopy(Module2.Inputfilename, Module2.Outputfilename);
 								}
 							}
-							else if (WithAnswer == System.Windows.Forms.DialogResult.No)
+							else if (saveAnswer == System.Windows.Forms.DialogResult.No)
 							{
 								 // Answering No to the first question gives a second chance, and
 								 // Yes runs the same save-name loop as above.
-								 WithAnswer3 = System.Windows.Forms.MessageBox.Show("You are going to lose all corrections to your report. Do you want to save the file ?", "Saving Report File", System.Windows.Forms.MessageBoxButtons.YesNo);
-								if (WithAnswer3 == System.Windows.Forms.DialogResult.Yes)
+								 secondSaveAnswer = System.Windows.Forms.MessageBox.Show("You are going to lose all corrections to your report. Do you want to save the file ?", "Saving Report File", System.Windows.Forms.MessageBoxButtons.YesNo);
+								if (secondSaveAnswer == System.Windows.Forms.DialogResult.Yes)
 								{
 									DefInstance.CommonDialog1Open.FileName = "";
 									DefInstance.CommonDialog1Save.FileName = "";
@@ -439,13 +439,13 @@ namespace UpgradeSolution2Shares
 										{
 											if (Microsoft.VisualBasic.Strings.Trim(Microsoft.VisualBasic.FileSystem.Dir(DefInstance.CommonDialog1Open.FileName, Microsoft.VisualBasic.FileAttribute.Normal)) != "")
 											{
-												 WithAnswer2 = System.Windows.Forms.MessageBox.Show("Do you want to overwrite file: " + DefInstance.CommonDialog1Open.FileName, "Overwrite report file", System.Windows.Forms.MessageBoxButtons.YesNo);
-												if (WithAnswer2 == System.Windows.Forms.DialogResult.Yes)
+												 overwriteAnswer = System.Windows.Forms.MessageBox.Show("Do you want to overwrite file: " + DefInstance.CommonDialog1Open.FileName, "Overwrite report file", System.Windows.Forms.MessageBoxButtons.YesNo);
+												if (overwriteAnswer == System.Windows.Forms.DialogResult.Yes)
 												{
 													Module2.Outputfilename = Microsoft.VisualBasic.Strings.Trim(DefInstance.CommonDialog1Open.FileName);
 													break;
 												}
-												else if (WithAnswer2 == System.Windows.Forms.DialogResult.No)
+												else if (overwriteAnswer == System.Windows.Forms.DialogResult.No)
 												{
 													DefInstance.CommonDialog1Open.FileName = "";
 													DefInstance.CommonDialog1Save.FileName = "";
@@ -494,8 +494,6 @@ namespace UpgradeSolution2Shares
 		}
 		private void  cmdPreview_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
-			string TmpString = string.Empty;
-			int Ij = 0;
 			try
 			{
 				// The counters are reset before validation, so every preview starts at page zero.
@@ -535,8 +533,7 @@ namespace UpgradeSolution2Shares
 					Module2.Outputfilename = Module2.Inputfilename;
 					Module2.LeftorRight = "LeftSide";
 					Module1.CurrentPage = 0;
-					Ij = Module2.GpkBlueTops();
-					if (Ij == 1)
+					if (Module2.GpkBlueTops() == 1)
 					{
 						return;
 					}
@@ -553,8 +550,7 @@ namespace UpgradeSolution2Shares
 					Module1.CurrentPage = 0;
 					// A result of 1 ends the handler before frmSystem and any preview, leaving
 					// SavedPreviously at 0.
-					Ij = Module2.GpkBlueTops();
-					if (Ij == 1)
+					if (Module2.GpkBlueTops() == 1)
 					{
 						return;
 					}
@@ -739,7 +735,7 @@ namespace UpgradeStubs
 			Artinsoft.VB6.Utils.NotUpgradedHelper.NotifyNotUpgradedElement("VB.Screen.FontCount");
 			return 0;
 		}
-		public static string fonts(short __MIDL___Screen0002)
+		public static string fonts(short index)
 		{
 			Artinsoft.VB6.Utils.NotUpgradedHelper.NotifyNotUpgradedElement("VB.Screen.fonts");
 			return string.Empty;
