@@ -32,8 +32,8 @@ namespace UpgradeSolution2Shares
         {
             try
             {
-                DefInstance.Width = UpgradeStubs.VB_Control.TwipsToPixelsX((Module1.Pagewidth * 120)) + 25;
-                DefInstance.Height = UpgradeStubs.VB_Control.TwipsToPixelsY((Module1.PageHeight * 240));
+                DefInstance.Width = UpgradeStubs.VB_Control.TwipsToPixelsX(Module1.Pagewidth * 120) + 25;
+                DefInstance.Height = UpgradeStubs.VB_Control.TwipsToPixelsY(Module1.PageHeight * 240);
                 if (Module2.FileType.ToUpper() == "UNDIVIDED")
                 {
                     DefInstance.mnuStationLeft.Available = false;
@@ -90,9 +90,9 @@ namespace UpgradeSolution2Shares
             {
                 // Opens the station picker without blocking, with Combo1 showing; LeftorRight is
                 // left as it is here, unlike in the two per-side items.
-                UpgradeSolution2Shares.frmStation.DefInstance.Combo1.Visible = true;
-                UpgradeSolution2Shares.frmStation.DefInstance.Combo2.Visible = false;
-                UpgradeSolution2Shares.frmStation.DefInstance.Show();
+                frmStation.DefInstance.Combo1.Visible = true;
+                frmStation.DefInstance.Combo2.Visible = false;
+                frmStation.DefInstance.Show();
             }
             catch (Exception excep)
             {
@@ -110,9 +110,9 @@ namespace UpgradeSolution2Shares
                 // The side is set before the picker opens, so the chosen station applies to the
                 // left-side pages; Show returns at once, leaving this form usable.
                 Module2.LeftorRight = "LeftSide";
-                UpgradeSolution2Shares.frmStation.DefInstance.Combo1.Visible = true;
-                UpgradeSolution2Shares.frmStation.DefInstance.Combo2.Visible = false;
-                UpgradeSolution2Shares.frmStation.DefInstance.Show();
+                frmStation.DefInstance.Combo1.Visible = true;
+                frmStation.DefInstance.Combo2.Visible = false;
+                frmStation.DefInstance.Show();
             }
             catch (Exception excep)
             {
@@ -130,9 +130,9 @@ namespace UpgradeSolution2Shares
                 // Right-side stations use Combo2, and ShowDialog blocks this form until the picker
                 // is closed.
                 Module2.LeftorRight = "RightSide";
-                UpgradeSolution2Shares.frmStation.DefInstance.Combo1.Visible = false;
-                UpgradeSolution2Shares.frmStation.DefInstance.Combo2.Visible = true;
-                UpgradeSolution2Shares.frmStation.DefInstance.ShowDialog();
+                frmStation.DefInstance.Combo1.Visible = false;
+                frmStation.DefInstance.Combo2.Visible = true;
+                frmStation.DefInstance.ShowDialog();
             }
             catch (Exception excep)
             {
@@ -228,12 +228,12 @@ namespace UpgradeSolution2Shares
 
                 // Undivided pages start at 0. For divided roads only page 0 of the left side is
                 // the first page, since right-side page 0 follows the last left page.
-                if ((Module2.FileType.ToUpper() == "UNDIVIDED" && Module1.CurrentPage == 0))
+                if (Module2.FileType.ToUpper() == "UNDIVIDED" && Module1.CurrentPage == 0)
                 {
                     System.Windows.Forms.MessageBox.Show(" First Page can't move backward", System.Windows.Forms.Application.ProductName);
                     return;
                 }
-                if ((Module2.FileType.ToUpper() == "DIVIDED" && Module2.LeftorRight == "LeftSide" && Module1.CurrentPage == 0))
+                if (Module2.FileType.ToUpper() == "DIVIDED" && Module2.LeftorRight == "LeftSide" && Module1.CurrentPage == 0)
                 {
                     System.Windows.Forms.MessageBox.Show(" First Page can't move backward", System.Windows.Forms.Application.ProductName);
                     return;
@@ -285,12 +285,12 @@ namespace UpgradeSolution2Shares
 
                 // The last undivided page is TotalNumberofPages itself, so pages run from 0 to
                 // that value inclusive; on divided roads the stop is the last right-side page.
-                if ((Module2.FileType.ToUpper() == "UNDIVIDED" && Module1.CurrentPage == Module1.TotalNumberofPages))
+                if (Module2.FileType.ToUpper() == "UNDIVIDED" && Module1.CurrentPage == Module1.TotalNumberofPages)
                 {
                     System.Windows.Forms.MessageBox.Show(" Last Page can't move forward", System.Windows.Forms.Application.ProductName);
                     return;
                 }
-                if ((Module2.FileType.ToUpper() == "DIVIDED" && Module2.LeftorRight == "RightSide" && Module1.CurrentPage == Module2.TotalRightPages))
+                if (Module2.FileType.ToUpper() == "DIVIDED" && Module2.LeftorRight == "RightSide" && Module1.CurrentPage == Module2.TotalRightPages)
                 {
                     System.Windows.Forms.MessageBox.Show(" Last Page can't move forward", System.Windows.Forms.Application.ProductName);
                     return;
@@ -351,7 +351,7 @@ namespace UpgradeSolution2Shares
                 {
                     // Remembers whether the side was LeftSide, so it can be put back after both
                     // passes; any other starting value comes back as RightSide.
-                    bool temp = Module2.LeftorRight == "LeftSide";
+                    bool wasLeftSide = Module2.LeftorRight == "LeftSide";
                     Module2.LeftorRight = "LeftSide";
                     for (int i = 0; i <= Module2.TotalLeftPages; i++)
                     {
@@ -367,7 +367,7 @@ namespace UpgradeSolution2Shares
                         pepPrint.ImpPrintRDSform(DefInstance);
                         pepPrint.ToPrintAllForms(DefInstance, pepPrint.LinesPerPage);
                     }
-                    Module2.LeftorRight = temp ? "LeftSide" : "RightSide";
+                    Module2.LeftorRight = wasLeftSide ? "LeftSide" : "RightSide";
                 }
                 // pd_printPage begins at page 0 and, for divided roads, moves from the left list
                 // to the right list by itself.
@@ -601,20 +601,20 @@ namespace UpgradeSolution2Shares
             // ReleaseResources, which disposes this form and clears DefInstance, so the rest of
             // this method works only on shared module state and on frmStation.
             base.OnClosed(e);
-            UpgradeSolution2Shares.frmStation.DefInstance.Combo1.Items.Clear();
-            UpgradeSolution2Shares.frmStation.DefInstance.Combo2.Items.Clear();
+            frmStation.DefInstance.Combo1.Items.Clear();
+            frmStation.DefInstance.Combo2.Items.Clear();
             Module1.UnCountPages = false;
             Module1.LtCountPages = false;
             Module1.RtCountPages = false;
 
             // Each page list is emptied and given one empty page, so list[0] exists and OnPaint or
             // printList on page 0 draws nothing instead of throwing.
-            UpgradeSolution2Shares.Module1.unprintst.Clear();
-            UpgradeSolution2Shares.Module1.rtprintst.Clear();
-            UpgradeSolution2Shares.Module1.ltprintst.Clear();
-            UpgradeSolution2Shares.Module1.unprintst.Add(new List<UpgradeSolution2Shares.Module1.PrintStruct>());
-            UpgradeSolution2Shares.Module1.rtprintst.Add(new List<UpgradeSolution2Shares.Module1.PrintStruct>());
-            UpgradeSolution2Shares.Module1.ltprintst.Add(new List<UpgradeSolution2Shares.Module1.PrintStruct>());
+            Module1.unprintst.Clear();
+            Module1.rtprintst.Clear();
+            Module1.ltprintst.Clear();
+            Module1.unprintst.Add(new List<Module1.PrintStruct>());
+            Module1.rtprintst.Add(new List<Module1.PrintStruct>());
+            Module1.ltprintst.Add(new List<Module1.PrintStruct>());
 
             // These arrays must already exist, as Array.Clear throws on null; they are then
             // replaced outright below.
