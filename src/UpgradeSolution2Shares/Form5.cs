@@ -1,7 +1,7 @@
 /*
  * Asks which pages of the report to print: From and To, and on a divided road the side. OK stores
- * them zero-based in Module2.PageFrom and PageTo; Cancel or closing the window stores -1 and -1, which
- * prints nothing. The form is hidden rather than closed, since frmPrint reads Combo2 after it.
+ * them zero-based in Module2.PageFrom and PageTo; Cancel or closing the window stores -1 and -1,
+ * which prints nothing. The form is hidden rather than closed, since frmPrint reads Combo2 after it.
  */
 namespace UpgradeSolution2Shares
 {

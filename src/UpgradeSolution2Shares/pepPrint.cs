@@ -2,8 +2,9 @@
  * Lays the report out in pages and fills the drawn pages that frmPrint shows and prints. A page is
  * 8 by 10.5 inches; every item is placed in hundredths of an inch times Module1.scaleb, which is 1
  * when printing, and uses the form's font. The items keep within 5.5 by 8 of those units, so that a
- * page prints whole where the printer's graphics count in points, as Mono's do. The current side is the undivided road, or the side of a
- * divided road that Module2.LeftorRight names, and Module1.CurrentPage its page.
+ * page prints whole where the printer's graphics count in points, as Mono's do. The current side is
+ * the undivided road, or the side of a divided road that Module2.LeftorRight names, and
+ * Module1.CurrentPage its page.
  */
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -26,9 +27,6 @@ namespace UpgradeSolution2Shares
 		/// </summary>
 		public static void ImpPrintRDSform(Form frm)
 		{
-			Module1.StoreAllData[] points;
-			Module1.MLine[] stations;
-			Module1.newPage[] pages;
 			int lastPage;
 			if (Module2.FileType.ToUpper() == "UNDIVIDED")
 			{
@@ -48,7 +46,7 @@ namespace UpgradeSolution2Shares
 					PageCount1();
 				}
 			}
-			List<List<Module1.PrintStruct>> list = CurrentSide(out points, out stations, out pages, out lastPage);
+			List<List<Module1.PrintStruct>> list = CurrentSide(out _, out _, out _, out lastPage);
 			while (list.Count <= lastPage)
 			{
 				list.Add(new List<Module1.PrintStruct>());
@@ -128,11 +126,8 @@ namespace UpgradeSolution2Shares
 		/// </summary>
 		public static void WriteHeader(Form frm)
 		{
-			Module1.StoreAllData[] points;
-			Module1.MLine[] stations;
-			Module1.newPage[] pages;
 			int lastPage;
-			List<Module1.PrintStruct> page = CurrentSide(out points, out stations, out pages, out lastPage)[Module1.CurrentPage];
+			List<Module1.PrintStruct> page = CurrentSide(out _, out _, out _, out lastPage)[Module1.CurrentPage];
 			string fileType = Module2.FileType.ToUpper();
 			if (fileType != "UNDIVIDED")
 			{
@@ -162,8 +157,7 @@ namespace UpgradeSolution2Shares
 			Module1.StoreAllData[] points;
 			Module1.MLine[] stations;
 			Module1.newPage[] pages;
-			int lastPage;
-			List<Module1.PrintStruct> page = CurrentSide(out points, out stations, out pages, out lastPage)[Module1.CurrentPage];
+			List<Module1.PrintStruct> page = CurrentSide(out points, out stations, out pages, out _)[Module1.CurrentPage];
 			string format = Module1.FormatDecimalDigits + "00";
 			int line = 0;
 			for (int k = pages[Module1.CurrentPage].First; k <= pages[Module1.CurrentPage].Last && line < lines; k++)
