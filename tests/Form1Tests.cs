@@ -28,7 +28,7 @@ public class Form1Tests : IDisposable
         f.Close();
     }
 
-    // Job 10: Load runs Module1.Initiate.
+    // Load runs Module1.Initiate.
     [Fact]
     public void LoadInitiates()
     {
@@ -37,7 +37,7 @@ public class Form1Tests : IDisposable
         Assert.Equal(2001, Module1.totalar.Length);
     }
 
-    // Job 11: leaving the boxes stores their text; Enter moves project -> control -> File Browse.
+    // Leaving the boxes stores their text; Enter moves project -> control -> File Browse.
     [Fact]
     public void BoxesStoreAndEnterMovesOn()
     {
@@ -53,7 +53,7 @@ public class Form1Tests : IDisposable
         Assert.Equal("C-11", Module2.ControlNumber);
     }
 
-    // Job 12: after a preview Browse saves the report under a new name, then opens a file.
+    // After a preview Browse saves the report under a new name, then opens a file.
     [Fact]
     public void BrowseSavesThenOpens()
     {
@@ -70,7 +70,7 @@ public class Form1Tests : IDisposable
         Assert.Equal(open, Module2.Inputfilename);
     }
 
-    // Rules of job 12: No, then Yes saves too, past both overwrite questions; Cancel saves nothing;
+    // Browse's save rules: No, then Yes saves too, past both overwrite questions; Cancel saves nothing;
     // Browse wants both numbers; a refused preview leaves nothing to save.
     [Fact]
     public void BrowseSaveRules()
@@ -103,7 +103,7 @@ public class Form1Tests : IDisposable
         Assert.Equal(0, Module2.SavedPreviously);
     }
 
-    // Job 13: Preview's messages for a missing number, file name or file.
+    // Preview's messages for a missing number, file name or file.
     [Fact]
     public void PreviewRefusesMissingInput()
     {
@@ -121,7 +121,7 @@ public class Form1Tests : IDisposable
         Assert.False(frmPrint.DefInstance.Visible);
     }
 
-    // Job 13: Preview of a raw csv, UNDIVIDED (two pages), then DIVIDED (left side first) while the report window stays open.
+    // Preview of a raw csv, UNDIVIDED (two pages), then DIVIDED (left side first) while the report window stays open.
     [Fact]
     public void PreviewRawCsv()
     {
@@ -140,7 +140,7 @@ public class Form1Tests : IDisposable
         Assert.DoesNotContain("8.00", Texts(Module1.ltprintst[0]));
     }
 
-    // Job 14: Preview of a saved .btb (with its Slope field) shows its points.
+    // Preview of a saved .btb (with its Slope field) shows its points.
     [Fact]
     public void PreviewSavedReport()
     {
@@ -151,7 +151,7 @@ public class Form1Tests : IDisposable
         Shows(Module1.unprintst[0], "20+00", "EOP", "CL", "-10.00", "50.20");
     }
 
-    // Job 15: About.
+    // About.
     [Fact]
     public void About()
     {
@@ -160,7 +160,7 @@ public class Form1Tests : IDisposable
         Assert.StartsWith("About: " + App, Ui.Messages.Last());
     }
 
-    // Jobs 9 and 16: each program starts from its own Main; its Close button ends it. Mono names
+    // Each program starts from its own Main; its Close button ends it. Mono names
     // each control's X window by its text, so the child's new "Close" window is its button.
     [Fact]
     public void CloseEndsEachProgram()

@@ -25,7 +25,7 @@ public class Form2Tests
 
     static IEnumerable<Control> All(Control p) => p.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 
-    // Job 1: Load runs Module1.Initiate and checks and locks all point kinds.
+    // Load runs Module1.Initiate and checks and locks all point kinds.
     [Fact]
     public void Opens()
     {
@@ -40,7 +40,7 @@ public class Form2Tests
         f.Hide();
     }
 
-    // Job 2: the Check1 boxes set the Module1 flags; Check All Points checks/locks or clears/unlocks.
+    // The Check1 boxes set the Module1 flags; Check All Points checks/locks or clears/unlocks.
     [Fact]
     public void PointKinds()
     {
@@ -58,7 +58,7 @@ public class Form2Tests
         f.Hide();
     }
 
-    // Job 3: Check2 enables its side's controls; Preview refuses a missing number or an empty distance, else copies distance and From.
+    // Check2 enables its side's controls; Preview refuses a missing number or an empty distance, else copies distance and From.
     [Fact]
     public void OffsetPoints()
     {
@@ -94,7 +94,7 @@ public class Form2Tests
         f.Hide();
     }
 
-    // Job 4: File Browse puts the file chosen in the Open dialog into Module2.Inputfilename and Label4.
+    // File Browse puts the file chosen in the Open dialog into Module2.Inputfilename and Label4.
     [Fact]
     public void FileBrowse()
     {
@@ -107,7 +107,7 @@ public class Form2Tests
         f.Hide();
     }
 
-    // Job 5: Preview reads the CSV, writes the .btb beside it, asks for the printer and shows the report, UNDIVIDED and DIVIDED.
+    // Preview reads the CSV, writes the .btb beside it, asks for the printer and shows the report, UNDIVIDED and DIVIDED.
     [Fact]
     public void Preview()
     {
@@ -136,7 +136,7 @@ public class Form2Tests
         f.Hide();
     }
 
-    // Job 6: Customize Rpt. grows the form to show the offset and "Show On Report" controls, and shrinks it back.
+    // Customize Rpt. grows the form to show the offset and "Show On Report" controls, and shrinks it back.
     [Fact]
     public void Customize()
     {
@@ -149,7 +149,7 @@ public class Form2Tests
         f.Hide();
     }
 
-    // Job 7: Enter in the project box moves to the control box, then to File Browse.
+    // Enter in the project box moves to the control box, then to File Browse.
     [Fact]
     public void EnterMovesOn()
     {
@@ -168,7 +168,7 @@ public class Form2Tests
         Application.DoEvents();
     }
 
-    // Job 8: About shows the program's name and closes on OK.
+    // About shows the program's name and closes on OK.
     [Fact]
     public void About()
     {

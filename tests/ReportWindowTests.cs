@@ -15,7 +15,7 @@ public class ReportWindowTests
     const string Msg = "Paving Grades Report", Sel = "Print Selected Pages", PdfDir = "/root/PDF";
     static frmPrint W => frmPrint.DefInstance;
 
-    // Job 17: sized from the printer's page, menus per road type, a resize redraws at a new scale
+    // Sized from the printer's page, menus per road type, a resize redraws at a new scale
     [Fact]
     public void OpensSizedFromThePageAndRescalesOnResize()
     {
@@ -34,7 +34,7 @@ public class ReportWindowTests
         Assert.Equal((float)(50 * Module1.scaleb), Module1.unprintst[0][0].posX);
     }
 
-    // Job 18: >> and << page through, with messages at either end; DIVIDED runs from the left side into the right and back
+    // >> and << page through, with messages at either end; DIVIDED runs from the left side into the right and back
     [Fact]
     public void PagesThroughAndAcrossTheSides()
     {
@@ -69,7 +69,7 @@ public class ReportWindowTests
         Assert.Equal(new[] { "First", "Last", "Last" }, Ui.Messages.Where(m => m.StartsWith(Msg)).Select(m => m.Split(' ')[4]));
     }
 
-    // Job 19: Go To Station (UNDIVIDED) and StationLeft / StationRight (DIVIDED) show the chosen station's page
+    // Go To Station (UNDIVIDED) and StationLeft / StationRight (DIVIDED) show the chosen station's page
     [Fact]
     public void GoToStationShowsItsPage()
     {
@@ -100,7 +100,7 @@ public class ReportWindowTests
         Assert.Contains("|" + St(9) + "|", Texts(Module1.rtprintst, 1));
     }
 
-    // Job 20: PrintAll sends every page, left side then right, to the printer, then says so; a printer gone is an error
+    // PrintAll sends every page, left side then right, to the printer, then says so; a printer gone is an error
     [Fact]
     public void PrintAllPrintsEveryPage()
     {
@@ -123,7 +123,7 @@ public class ReportWindowTests
         FailsWithThePrinterGone(W.viewprint);
     }
 
-    // Job 21: Form5's range (and side) is printed, the first or last page included; bad input keeps Form5; Cancel prints nothing; a printer gone is an error
+    // Form5's range (and side) is printed, the first or last page included; bad input keeps Form5; Cancel prints nothing; a printer gone is an error
     [Fact]
     public void PrintSelectedPagesPrintsTheRangeToTheLastPage()
     {
@@ -160,7 +160,7 @@ public class ReportWindowTests
         FailsWithThePrinterGone(W.PrnSelPages);
     }
 
-    // Job 22: End closes the window and resets the shared lists for the next report
+    // End closes the window and resets the shared lists for the next report
     [Fact]
     public void EndClosesAndResetsTheLists()
     {

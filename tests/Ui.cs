@@ -6,14 +6,14 @@ using System.Reflection;
 using System.Windows.Forms;
 
 /// <summary>
-/// Answers the modal windows that a job opens as a user would: a timer finds the open form whose
+/// Answers the modal windows that a test opens as a user would: a timer finds the open form whose
 /// title is given and clicks its button. Every answer also records the text of message boxes.
 /// </summary>
 static class Ui
 {
     public static readonly List<string> Messages = new List<string>();
 
-    // A modal window that no test answers (a broken job may open one) is closed after 15 s, so the
+    // A modal window that no test answers (a broken handler may open one) is closed after 15 s, so the
     // test goes on to fail; one that will not close ends the run after 45 s instead of hanging it.
     static readonly Dictionary<Form, DateTime> Open = new Dictionary<Form, DateTime>();
     static readonly System.Threading.Timer Watchdog = new System.Threading.Timer(_ =>
